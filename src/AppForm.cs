@@ -166,8 +166,8 @@ namespace Shell.NET.WShell
          // Once MdiParent is set, this form is already counted in MdiChildren. So "> 1" means
          // another child was open: the first child opens maximized, later ones normal.
          frmAppForm.MdiParent = this;
-         frmAppForm.WindowState = this.MdiChildren.Length > 1 ? FormWindowState.Normal : FormWindowState.Maximized;
          frmAppForm.Show();
+         frmAppForm.WindowState = this.MdiChildren.Length > 1 ? FormWindowState.Normal : FormWindowState.Maximized;
          frmAppForm.Activate();
       }
 

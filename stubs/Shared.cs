@@ -1,0 +1,25 @@
+// Stand-in for the maker's LR.Shared helpers, which no registry serves: only the members this program calls.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace LR
+{
+	#region Shared
+
+	public class Shared {
+		public static Icon GetIcon(Type type, string name) {
+			return new Icon(type.Assembly.GetManifestResourceStream(type, name + ".ico"));
+		}
+
+		public class LayoutManager {
+			public static void DrawBackground(Control ctrl, Graphics g) {
+				using (Brush brush = new LinearGradientBrush(ctrl.ClientRectangle, Color.SteelBlue, Color.White, 90f)) {
+					g.FillRectangle(brush, ctrl.ClientRectangle);
+				}
+			}
+		}
+	}
+	#endregion
+}
