@@ -15,7 +15,7 @@ namespace LR
 
 		public class LayoutManager {
 			public static void DrawBackground(Control ctrl, Graphics g) {
-				using (Brush brush = new LinearGradientBrush(ctrl.ClientRectangle, Color.SteelBlue, Color.White, 90f)) {
+				using (Brush brush = new HatchBrush(HatchStyle.LargeGrid, Color.LightSteelBlue, Color.SteelBlue)) {
 					g.FillRectangle(brush, ctrl.ClientRectangle);
 				}
 			}
