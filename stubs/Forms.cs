@@ -59,12 +59,13 @@ namespace LR.Windows.Forms
 		}
 
 		protected override void OnDrawItem(DrawItemEventArgs e) {
-			e.DrawBackground();
+			bool selected = (e.State & DrawItemState.Selected) != 0;
+			e.Graphics.FillRectangle(selected ? SystemBrushes.Highlight : SystemBrushes.Menu, e.Bounds);
 			if (m_icon != null) {
 				e.Graphics.DrawIcon(m_icon, new Rectangle(e.Bounds.X + 2, e.Bounds.Y + 2, 16, 16));
 			}
 			Rectangle text = new Rectangle(e.Bounds.X + 22, e.Bounds.Y, e.Bounds.Width - 22, e.Bounds.Height);
-			TextRenderer.DrawText(e.Graphics, Text, SystemInformation.MenuFont, text, e.ForeColor, TextFormatFlags.VerticalCenter);
+			TextRenderer.DrawText(e.Graphics, Text, SystemInformation.MenuFont, text, selected ? SystemColors.HighlightText : SystemColors.MenuText, TextFormatFlags.VerticalCenter);
 		}
 	}
 	#endregion
