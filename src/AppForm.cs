@@ -127,7 +127,9 @@ namespace Shell.NET.WShell
             return;
          }
          XmlDocument doc = new XmlDocument();
-         doc.Load(strm);
+         using (strm) {
+            doc.Load(strm);
+         }
          XmlNodeList nlApps = doc.SelectNodes("/Applications/Application");
          // Menu position and list position must stay equal. menuItemApp_Click uses the clicked
          // item's Index to look up m_apps.

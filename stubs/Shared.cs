@@ -10,7 +10,9 @@ namespace LR
 
 	public class Shared {
 		public static Icon GetIcon(Type type, string name) {
-			return new Icon(type.Assembly.GetManifestResourceStream(type, name + ".ico"));
+			using (System.IO.Stream strm = type.Assembly.GetManifestResourceStream(type, name + ".ico")) {
+				return new Icon(strm);
+			}
 		}
 
 		public class LayoutManager {
