@@ -139,11 +139,11 @@ namespace Shell.NET.WShell
             this.m_apps.Insert(i, app);
          }
          // Exit goes after the tools, at index equal to m_apps.Count, and has its own handler.
-         MenuItemWithIcon itemApp = new MenuItemWithIcon();
-         itemApp.Text = "E&xit";
-         itemApp.Icon = LR.Shared.GetIcon(GetType(), "Quit");
-         itemApp.Click += new EventHandler(menuItemExit_Click);
-         this.menuItemApplications.MenuItems.Add(itemApp);
+         MenuItemWithIcon itemExit = new MenuItemWithIcon();
+         itemExit.Text = "E&xit";
+         itemExit.Icon = LR.Shared.GetIcon(GetType(), "Quit");
+         itemExit.Click += new EventHandler(menuItemExit_Click);
+         this.menuItemApplications.MenuItems.Add(itemExit);
       }
 
       /// <summary>
